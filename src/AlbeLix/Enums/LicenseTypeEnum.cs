@@ -1,0 +1,8 @@
+namespace AlbeLix.Enums
+{
+    public enum LicenseTypeEnum
+    {
+        Free,
+        Full
+    }
+}

@@ -1,0 +1,6 @@
+namespace CalviRa
+{
+    public class LanguageInfo
+    {
+    }
+}

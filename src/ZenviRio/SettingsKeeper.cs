@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace ZenviRio
+{
+    public class SettingsKeeper : Dictionary<string, string>
+    {
+    }
+}
