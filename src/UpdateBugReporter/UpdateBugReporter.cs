@@ -63,8 +63,7 @@ namespace LannoVel
         /// </summary>
         public static void ReportBug(Exception ex)
         {            
-            bool update = UpdateAvailable();
-            manager.Show(ex, update);
+            manager.Show(ex, UpdateAvailable());
         }
 
         /// <summary>
