@@ -15,7 +15,7 @@ namespace LannoVel
         static string appName;
         static float appVersion;
         static LicenseTypeEnum appLicense;
-        static LanguageInfo appLanguagae;
+        static LanguageInfo appLanguage;
         static SettingsKeeper appSk;
 
         static bool PerformUpdateCheck { get; set; }
@@ -34,7 +34,7 @@ namespace LannoVel
             appName = applicationName;
             appVersion = applicationVersion;
             appLicense = programLicenseType;
-            appLanguagae = languageInfo;
+            appLanguage = languageInfo;
             appSk = settingsKeeper;
             if (manager == null)
             {
@@ -49,8 +49,8 @@ namespace LannoVel
         {
             try
             {
-                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguagae, appSk);
-                new GuiBasedUpdateCheck(umv, appLanguagae) { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen }.ShowDialog();
+                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
+                new GuiBasedUpdateCheck(umv, appLanguage) { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen }.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace LannoVel
 
             try
             {
-                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguagae, appSk);
+                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
                 
                 if (!umv.IsUpdateServiceAvailable())
                     return false;
