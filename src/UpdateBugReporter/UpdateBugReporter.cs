@@ -49,8 +49,8 @@ namespace LannoVel
         {
             try
             {
-                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
-                new GuiBasedUpdateCheck(umv, appLanguage) { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen }.ShowDialog();
+                ManualUpdateCheck check = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
+                new GuiBasedUpdateCheck(check, appLanguage) { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen }.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -86,13 +86,13 @@ namespace LannoVel
 
             try
             {
-                ManualUpdateCheck umv = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
+                ManualUpdateCheck check = new ManualUpdateCheck(appName, appVersion, appLicense, appLanguage, appSk);
                 
-                if (!umv.IsUpdateServiceAvailable())
+                if (!check.IsUpdateServiceAvailable())
                     return false;
 
-                umv.DownloadUpdateInfo();
-                return umv.HasMajorUpdate() || umv.HasSettingsUpdate();
+                check.DownloadUpdateInfo();
+                return check.HasMajorUpdate() || check.HasSettingsUpdate();
             }
             catch
             {

@@ -6,11 +6,11 @@ namespace VelroRix.GUI
 {
     public class GuiBasedUpdateCheck : Form
     {
-        public GuiBasedUpdateCheck(ManualUpdateCheck updateCheck, LanguageInfo languageInfo)
+        public GuiBasedUpdateCheck(ManualUpdateCheck check, LanguageInfo languageInfo)
         {
             Text = "Update";
-            updateCheck.DownloadUpdateInfo();
-            Controls.Add(new Label { Dock = DockStyle.Fill, Text = updateCheck.HasMajorUpdate() || updateCheck.HasSettingsUpdate() ? "Update available." : "No update available." });
+            check.DownloadUpdateInfo();
+            Controls.Add(new Label { Dock = DockStyle.Fill, Text = check.HasMajorUpdate() || check.HasSettingsUpdate() ? "Update available." : "No update available." });
         }
     }
 }
